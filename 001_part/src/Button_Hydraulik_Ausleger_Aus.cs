@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class Button_Hydraulik_Ausleger_Aus : MonoBehaviour
+{
+    public Transform Knopf;					// Aktuelles Objekt in der Szene
+	/// <summary>
+	/// Static pressed flag shared by all instances; it pairs the 0.003 press offset with its
+	/// release.
+	/// </summary>
+	public static int Knopf_Active = 0;
+	
+	void OnMouseDown()
+    {
+		if (Pult_Steuerung_Kasse.Pult_On == 1 && Knopf_Active == 0)
+		{ 
+			// Stops the arm pump only from state 3, setting state 4; blocked during automatic run.
+			if (Pult_Steuerung_Kasse.Ausleger_Hydraulikpumpe_An == 3 && Pult_Steuerung_Kasse.Automatik_Fahrt == 0)
+			{
+				Pult_Steuerung_Kasse.Ausleger_Hydraulikpumpe_An = 4;
+			}
+			Knopf.localPosition = new Vector3 (Knopf.localPosition.x, Knopf.localPosition.y - 0.003f, Knopf.localPosition.z); 
+			Knopf_Active = 1;
+		}
+	}
+	
+	void OnMouseUp()
+    {
+		if (Knopf_Active == 1)
+		{
+			Knopf.localPosition = new Vector3 (Knopf.localPosition.x, Knopf.localPosition.y + 0.003f, Knopf.localPosition.z); 
+			Knopf_Active = 0;
+		}
+	}
+}

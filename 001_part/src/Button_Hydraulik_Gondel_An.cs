@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public class Button_Hydraulik_Gondel_An : MonoBehaviour
+{
+    public Transform Knopf;					// Aktuelles Objekt in der Szene
+	/// <summary>
+	/// Static pressed flag shared by all instances; it pairs the 0.003 press offset with its
+	/// release.
+	/// </summary>
+	public static int Knopf_Active = 0;
+	
+	void OnMouseDown()
+    {
+		if (Pult_Steuerung_Kasse.Pult_On == 1 && Knopf_Active == 0)
+		{
+			// Starts the turntable pump only from state 0; other states and automatic run leave it
+			// unchanged.
+			if (Pult_Steuerung_Kasse.Drehkranz_Hydraulikpumpe_An == 0 && Pult_Steuerung_Kasse.Automatik_Fahrt == 0)
+			{ 
+				Pult_Steuerung_Kasse.Drehkranz_Hydraulikpumpe_An = 1;
+			}
+			Knopf.localPosition = new Vector3 (Knopf.localPosition.x, Knopf.localPosition.y - 0.003f, Knopf.localPosition.z); 
+			Knopf_Active = 1;
+		}
+	}
+	
+	void OnMouseUp()
+    {
+		if (Knopf_Active == 1)
+		{
+			Knopf.localPosition = new Vector3 (Knopf.localPosition.x, Knopf.localPosition.y + 0.003f, Knopf.localPosition.z); 
+			Knopf_Active = 0;
+		}
+	}
+}

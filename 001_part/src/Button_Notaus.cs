@@ -1,0 +1,38 @@
+using UnityEngine;
+
+public class Button_Notaus : MonoBehaviour
+{
+    public Transform Knopf;					// Aktuelles Objekt in der Szene
+	/// <summary>
+	/// Static pressed flag shared by all instances; it pairs the 0.003 press offset with its
+	/// release.
+	/// </summary>
+	public static int Knopf_Active = 0;
+	
+	void OnMouseDown()
+    {
+		if (Pult_Steuerung_Kasse.Pult_On == 1 && Knopf_Active == 0)
+		{ 
+			// Unlike other buttons this has no automatic-run or pump condition: it ends automatic
+			// run, brakes, stops rotation and advance, and sets both pumps to 4.
+			Pult_Steuerung_Kasse.Automatik_Fahrt = 0;
+			Pult_Steuerung_Kasse.Ausleger_Bremse = 4;
+			Pult_Steuerung_Kasse.Drehkranz_Drehen = 0;
+			Pult_Steuerung_Kasse.Drehkranz_Bremse = 1;
+			Pult_Steuerung_Kasse.Drehkranz_Vorruecken = 0;
+			Pult_Steuerung_Kasse.Ausleger_Hydraulikpumpe_An = 4;
+			Pult_Steuerung_Kasse.Drehkranz_Hydraulikpumpe_An = 4;
+			Knopf.localPosition = new Vector3 (Knopf.localPosition.x, Knopf.localPosition.y - 0.003f, Knopf.localPosition.z); 
+			Knopf_Active = 1;
+		}
+	}
+	
+	void OnMouseUp()
+    {
+		if (Knopf_Active == 1)
+		{
+			Knopf.localPosition = new Vector3 (Knopf.localPosition.x, Knopf.localPosition.y + 0.003f, Knopf.localPosition.z); 
+			Knopf_Active = 0;
+		}
+	}
+}

@@ -1,0 +1,68 @@
+using UnityEngine;
+
+/// <summary>
+/// Like Kranteile_Wagen, but shows chains while hooked and wood only while resting at Pos_Auf.
+/// </summary>
+public class Kranteile_Wagen_Kette_Holz : MonoBehaviour {
+
+public Transform Pos_Auf;
+public Transform Pos_Ab;
+public GameObject Ketten;
+public GameObject Holz;
+public Collider Haken;
+public int Ladung_Aufgenommen;
+public bool Ladung_Aufnehmen_Show;
+public bool Ladung_Ablegen_Show;
+public int Ablege_Pos = 2;
+
+void OnTriggerEnter(Collider Enter_Object){
+		if (Enter_Object.CompareTag("KranHaken")){Ladung_Aufnehmen_Show = true; Haken = Enter_Object;}
+		if (Enter_Object.CompareTag(Pos_Auf.tag)){Ladung_Ablegen_Show = true; Ablege_Pos = 1;}
+		if (Enter_Object.CompareTag(Pos_Ab.tag)){Ladung_Ablegen_Show = true; Ablege_Pos = 2;}
+	}
+	
+void OnTriggerExit(Collider Exit_Object){
+		if(Exit_Object.CompareTag ("KranHaken") && Ladung_Aufgenommen == 0){Ladung_Aufnehmen_Show = false;Ketten.active=false;}
+		if(Exit_Object.CompareTag (Pos_Auf.tag)){Ladung_Ablegen_Show = false;}
+		if(Exit_Object.CompareTag (Pos_Ab.tag)){Ladung_Ablegen_Show = false;}
+	}
+void FixedUpdate () {
+		if (Ladung_Aufgenommen == 1) {transform.position = Haken.transform.position; transform.rotation = Haken.transform.rotation;}
+		// The wood is shown only when resting at Pos_Auf; being carried or resting at Pos_Ab hides
+		// it.
+		if (Ablege_Pos == 1 && Ladung_Aufgenommen == 0) {transform.position = Pos_Auf.position; transform.rotation = Pos_Auf.rotation; Holz.active = true;} else {Holz.active = false;}
+		if (Ablege_Pos == 2 && Ladung_Aufgenommen == 0) {transform.position = Pos_Ab.position; transform.rotation = Pos_Ab.rotation;}
+	}
+	
+	void OnGUI () 
+		{
+		if (Einsteigen.Fahrfunktionen_An == 1) {
+			if(Ladung_Aufnehmen_Show && Ladung_Aufgenommen == 0) { 
+			GUILayout.BeginArea(new Rect (10,10,300,200));
+			GUILayout.Box("Druecke -H- um die Ladung aufzunehmen!");
+			GUILayout.EndArea ();
+			// Chains appear while the pickup hint shows and are hidden again on leaving the hook
+			// or setting down.
+			Ketten.active=true;
+				if (Input.GetKey(KeyCode.H) ) {
+					Ladung_Aufgenommen = 1;
+					Ladung_Aufnehmen_Show = false;
+					}
+				}
+			
+
+			if(Ladung_Aufgenommen == 1 && Ladung_Ablegen_Show) {
+				GUILayout.BeginArea(new Rect (10,10,300,200));
+				GUILayout.Box("Druecke -H- um die Ladung abzulegen!");
+				GUILayout.EndArea ();
+				if (Input.GetKey(KeyCode.H) && Input.GetKey(KeyCode.LeftShift)) {
+					Ladung_Aufgenommen = 0;
+					Ketten.active = false;
+					Ladung_Ablegen_Show = false;
+					if (Ablege_Pos == 1) {transform.position  = Pos_Auf.position; transform.rotation = Pos_Auf.rotation;}
+					if (Ablege_Pos == 2) {transform.position = Pos_Ab.position; transform.rotation = Pos_Ab.rotation;}
+					}
+				}
+			}
+		}
+}

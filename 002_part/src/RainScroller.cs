@@ -1,0 +1,21 @@
+using System;
+
+[Serializable]
+public class RainScroller : UnityEngine.MonoBehaviour
+{
+    public float scrollSpeed;
+    
+    public RainScroller()
+    {
+        scrollSpeed = 0.1f;
+    }
+    
+    public new void Update()
+    {
+        // The offset grows with elapsed time, so speed is in texture lengths per second; e.g. 0.1
+        // scrolls one full tile every 10 s.
+        float num = UnityEngine.Time.time * scrollSpeed;
+        ((UnityEngine.Component)this).renderer.material.SetTextureOffset("_BumpMap", new UnityEngine.Vector2(0f, num));
+        ((UnityEngine.Component)this).renderer.material.SetTextureOffset("_MainTex", new UnityEngine.Vector2(0f, num));
+    }
+}
