@@ -236,11 +236,11 @@ public class Hauptmenue : MonoBehaviour
 				GUILayout.Box("Signal: P");
 				GUILayout.Box("Vorheriger Titel : F1 + ShiftLinks");
 				GUILayout.Box("Musik play : F2 + ShiftLinks");
-				GUILayout.Box("Musik pause: F3 + ShiftLinks");
-				GUILayout.Box("Musik stop: F4 + ShiftLinks");
+				GUILayout.Box("Musik pause: F4 + ShiftLinks");
+				GUILayout.Box("Musik stop: F3 + ShiftLinks");
 				GUILayout.Box("Naechster Titel: F5 + ShiftLinks");
-				GUILayout.Box("Volume +: F6 + ShiftLinks");
-				GUILayout.Box("Volume -: F7 + ShiftLinks");
+				GUILayout.Box("Volume +: F7 + ShiftLinks");
+				GUILayout.Box("Volume -: F6 + ShiftLinks");
 				GUILayout.Box("Echo Verzoegerung -: F8 + ShiftLinks");
 				GUILayout.Box("Echo Verzoegerung +: F9 + ShiftLinks");
 				GUILayout.Box("Micro: Enter");

@@ -46,6 +46,8 @@ namespace UnityEngine
 		public T GetComponent<T> () where T : Component => (T)GetComponent (typeof(T));
 
 		public Component GetComponent (Type type) => components.Find (type.IsInstanceOfType);
+
+		public Component[] GetComponents (Type type) => components.FindAll (type.IsInstanceOfType).ToArray ();
 	}
 
 	public class Component : Object

@@ -111,7 +111,8 @@ namespace UnityEngine
 		/// <summary>
 		/// Fills a script's unset public references as a saved scene would: an object named
 		/// "Owner.Field" with a Transform, Renderer, Collider, Rigidbody, HingeJoint and
-		/// ParticleEmitter (and the field's own component type), or a new Material or 1 s AudioClip.
+		/// ParticleEmitter (and the field's own component type; a source gets a 1 s clip), or a new
+		/// Material or 1 s AudioClip.
 		/// </summary>
 		public static void Wire (Component script)
 		{
@@ -126,6 +127,8 @@ namespace UnityEngine
 					f.SetValue (script, new AudioClip (f.Name, 1));
 				else if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom (t) && !typeof(MonoBehaviour).IsAssignableFrom (t)) {
 					var g = NewObject (name, t);
+					if (g.GetComponent (typeof(AudioSource)) is AudioSource a)
+						a.clip = new AudioClip (f.Name, 1);
 					f.SetValue (script, t == typeof(GameObject) ? g : g.GetComponent (t));
 				}
 			}
