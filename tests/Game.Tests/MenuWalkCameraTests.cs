@@ -43,22 +43,17 @@ public class MenuWalkCameraTests
 	[Fact]
 	public void PlayerWalksTurnsAndUsesArrowsAtTheDesk ()
 	{
-		Player.Player_Active = 1;
-		Player.Pult_Active = 0;
 		var s = new Scene ("add player Player\nhold d\nframes 45\nrelease\nhold w\nframes 50");
 		var p = s.Of<Transform> ("player").position;
 		Assert.Equal (5, p.x, 3);
 		Assert.Equal (0, p.z, 3);
-		Player.Pult_Active = 1;
-		s.Run ("frames 50\nrelease\nhold up\nframes 50");
+		s.Run ("set Player.Pult_Active 1\nframes 50\nrelease\nhold up\nframes 50");
 		Assert.Equal (10, s.Of<Transform> ("player").position.x, 3);
-		Player.Pult_Active = 0;
 	}
 
 	[Fact]
 	public void StairStepPushesUpNearGroundAndDownWithout ()
 	{
-		Player.Player_Active = 1;
 		var s = new Scene ("add player Player\nadd ground\nset ground.Collider.size 10,1,10\nset ground.Transform.position 0,-0.9,0\nframes 1");
 		Assert.Equal (2, s.F ("player.Rigidbody.velocity.y"), 3);
 		s.Run ("set ground.Transform.position 0,-1.15,0\nframes 1");
@@ -70,25 +65,18 @@ public class MenuWalkCameraTests
 	[Fact]
 	public void CameraTakesTheViewsOfDeskAndTruck ()
 	{
-		Player.Player_Active = 1;
-		Pult_Steuerung_Kasse.Pult_On = 0;
-		Einsteigen.Fahrfunktionen_An = 0;
 		var s = new Scene ("add cam Kamera\nset cam.Kamera_Pos_Player.Transform.position 1,2,3\nset cam.BG_Camera_1.Transform.position 10,0,0\nhold left ctrl 2\nframes 1");
 		Assert.Equal (new Vector3 (1, 2, 3), s.Of<Transform> ("cam").position);
-		Pult_Steuerung_Kasse.Pult_On = 1;
-		s.Run ("frames 1");
+		s.Run ("set Pult_Steuerung_Kasse.Pult_On 1\nframes 1");
 		Assert.Equal (new Vector3 (10, 0, 0), s.Of<Transform> ("cam").position);
 		Assert.False (StandIn.Find ("cam.Spieler").active);
 		s.Run ("hold 5\nframes 1\nrelease\nhold up\nframes 50");
 		Assert.Equal (new Vector3 (10, 0, 4), s.Of<Transform> ("cam").position);
 		s.Run ("release\nset cam.Target.Transform.position 10,0,10\nhold left ctrl 6\nframes 1");
 		Assert.Equal (0, s.Of<Transform> ("cam").eulerAngles.y, 2);
-		Pult_Steuerung_Kasse.Pult_On = 0;
-		Einsteigen.Fahrfunktionen_An = 1;
-		s.Run ("release\nset cam.Mack_Camera_1.Transform.position 0,0,-5\nparent cam.Mack_Camera_1 cam.Mack_Camera_1_3\nparent cam.Mack_Camera_1_3 cam.Mack_Camera_1_2\nhold left\nframes 90");
+		s.Run ("set Pult_Steuerung_Kasse.Pult_On 0\nset Einsteigen.Fahrfunktionen_An 1\nrelease\nset cam.Mack_Camera_1.Transform.position 0,0,-5\nparent cam.Mack_Camera_1 cam.Mack_Camera_1_3\nparent cam.Mack_Camera_1_3 cam.Mack_Camera_1_2\nhold left\nframes 90");
 		Scene.Near (new Vector3 (-5, 0, 0), s.Of<Transform> ("cam").position);
 		Assert.Equal (90, s.Of<Transform> ("cam").eulerAngles.y, 2);
-		Einsteigen.Fahrfunktionen_An = 0;
 	}
 
 	[Fact]

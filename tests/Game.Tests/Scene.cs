@@ -1,17 +1,30 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Runs host commands on a fresh scene; the output of show and get is kept.</summary>
+/// <summary>Runs host commands on a fresh scene, with the game's statics as they start; the output of show and get is kept.</summary>
 public class Scene
 {
+	static Dictionary<FieldInfo, object> start;
+
+	[ModuleInitializer]
+	internal static void KeepStartValues () => start = typeof(Player).Assembly.GetTypes ()
+		.SelectMany (t => t.GetFields (BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+		.Where (f => !f.IsLiteral && !f.IsInitOnly).ToDictionary (f => f, f => f.GetValue (null));
+
 	public readonly StringWriter Output = new StringWriter ();
 	readonly Shell shell;
 
-	public Scene (string commands)
+	public Scene (string commands = "")
 	{
+		foreach (var f in start)
+			f.Key.SetValue (null, f.Value);
 		shell = new Shell (Output);
 		Run (commands);
 	}
