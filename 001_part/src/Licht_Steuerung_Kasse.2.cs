@@ -592,9 +592,9 @@ public partial class Licht_Steuerung_Kasse : MonoBehaviour
 
             else
             {
-                // Stopping Automatik here does not clear Scheinwerfer_Auto_Rotine. Only Shift+9
-                // resets it.
+                // Clearing the flag lets the show start again when auto mode is turned back on.
                 StopCoroutine("Scheinwerfer_Automatik");
+                Scheinwerfer_Auto_Rotine = 0;
 
                 // Manual colour: 0 is white and 1 is blue, for both baskets. Key 0 sets 0 and
                 // Shift+0 sets 1.

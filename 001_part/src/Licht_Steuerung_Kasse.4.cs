@@ -123,4 +123,58 @@ public partial class Licht_Steuerung_Kasse : MonoBehaviour
 	Lauflicht_Rueckwand_Rotine = 0;
 
 	}
+
+	/// <summary>
+	/// Runs one light along the pillar lamps 1 to 8, one 0.1 s step each, about 0.8 s per run; it
+	/// only sets the Stuetzen_ materials, which FixedUpdate puts on the 64 pillar lamps.
+	/// </summary>
+	IEnumerator Lauflicht_Stuetzen()
+	{
+		Lauflicht_Stuetzen_Rotine = 1;
+		// The chaser strobe leaves the pillars in pairs (Modus 1); the running light needs one
+		// material per lamp.
+		Lauflicht_Stuetzen_Modus = 0;
+		
+		Stuetzen_8 = Weiss_Aus;
+		Stuetzen_1 = Blau;
+		
+		yield return new WaitForSeconds(0.1f);
+		
+		Stuetzen_1 = Blau_Aus;
+		Stuetzen_2 = Blau;
+		
+		yield return new WaitForSeconds(0.1f);
+		
+		Stuetzen_2 = Blau_Aus;
+		Stuetzen_3 = Weiss;
+		
+		yield return new WaitForSeconds(0.1f);
+		
+		Stuetzen_3 = Weiss_Aus;
+		Stuetzen_4 = Weiss;
+		
+		yield return new WaitForSeconds(0.1f);
+		
+		Stuetzen_4 = Weiss_Aus;
+		Stuetzen_5 = Blau;
+		
+		yield return new WaitForSeconds(0.1f);
+		
+		Stuetzen_5 = Blau_Aus;
+		Stuetzen_6 = Blau;
+		
+		yield return new WaitForSeconds(0.1f);
+		
+		Stuetzen_6 = Blau_Aus;
+		Stuetzen_7 = Weiss;
+		
+		yield return new WaitForSeconds(0.1f);
+		
+		Stuetzen_7 = Weiss_Aus;
+		Stuetzen_8 = Weiss;
+		
+		yield return new WaitForSeconds(0.1f);
+		
+		Lauflicht_Stuetzen_Rotine = 0;
+	}
 }

@@ -12,8 +12,8 @@ public partial class Licht_Steuerung_Kasse : MonoBehaviour {
     IEnumerator Scheinwerfer_Automatik()
     {
         // Scheinwerfer_Auto_Rotine stays 1 for the whole run and goes back to 0 only at the very
-        // end. A caller can test it so the show is not started twice, but it is not reset if the
-        // coroutine is stopped early.
+        // end. A caller can test it so the show is not started twice; when the show is stopped
+        // early, FixedUpdate clears it where it stops the routine.
         Scheinwerfer_Auto_Rotine = 1;
 
         // First phase: the left and right lights change one after the other, each 1.5 s apart. So

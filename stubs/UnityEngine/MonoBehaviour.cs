@@ -54,8 +54,12 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine_Auto (IEnumerator routine) => Begin (routine, null);
 
-		public Coroutine StartCoroutine (string methodName) =>
-			Begin ((IEnumerator)StandIn.FindMessage (GetType (), methodName).Invoke (this, null), methodName);
+		/// <summary>Starts the routine of that name; as in Unity, a missing one starts nothing.</summary>
+		public Coroutine StartCoroutine (string methodName)
+		{
+			var m = StandIn.FindMessage (GetType (), methodName);
+			return m == null ? null : Begin ((IEnumerator)m.Invoke (this, null), methodName);
+		}
 
 		Coroutine Begin (IEnumerator routine, string methodName)
 		{
