@@ -164,7 +164,7 @@ public class Audio_Steuerung_Kasse : MonoBehaviour {
 				
 		if (Pult_Steuerung_Kasse.Pult_On == 1){
 			//Signal
-				if (Input.GetKey(KeyCode.P)){
+				if (Input.GetKey(KeyCode.P) || Button_Signal.Knopf_Active == 1){
 					Signal_Play = 1;}
 				else{
 					// Releasing P stops the signal only when the signal button is not also holding
