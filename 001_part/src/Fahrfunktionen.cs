@@ -264,7 +264,7 @@ public class Fahrfunktionen : MonoBehaviour
 					Audio_Motor_Last.volume += 0.03f;
 				}
 			}
-			else if (Gang < 0 && Aktuell_KmH > Soll_KmH)
+			else if (Motor_An == 2 && Gang < 0 && Aktuell_KmH > Soll_KmH)
 			{
 				if (Speed > -Anfarhtskraft)
 				{
