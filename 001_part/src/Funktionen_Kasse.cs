@@ -33,6 +33,9 @@ public class Funktionen_Kasse : MonoBehaviour {
 	public Transform Gelblicht_2;
 	public LensFlare Gelblicht_1_Flare;
 	public LensFlare Gelblicht_2_Flare;
+	public AudioSource Audio_Bremse;
+	public AudioClip Bremse_Auf;
+	public AudioClip Bremse_Zu;
 	public Collider Blinker_L_Collider_Vor;
 	public Collider Blinker_R_Collider_Vor;
 	public Collider Bremslicht_Collider_Vor;
@@ -175,6 +178,8 @@ public class Funktionen_Kasse : MonoBehaviour {
 							
 							//Brake aus oder an, wenn Anhänger angekoppelt ist
 							if (Deichsel_Kasse.Anhaengen == 1){Brake = 0;} else {Brake = 20;}}
+						if (Brems_Sound_Auf == 1){Audio_Bremse.clip = Bremse_Auf; Audio_Bremse.Play(); Brems_Sound_Auf = 2;}
+						if (Brems_Sound_Zu == 1){Audio_Bremse.clip = Bremse_Zu; Audio_Bremse.Play(); Brems_Sound_Zu = 2;}
 			//GELBLICHT
 						if (Gelblicht_An == 1){
 							Gelblicht_1_Flare.gameObject.SetActive (true);
