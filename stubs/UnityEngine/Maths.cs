@@ -122,7 +122,7 @@ namespace UnityEngine
 			if (d < 0)
 				d += 360.0;
 			float f = (float)Math.Round (d, 4);
-			return f >= 360f ? 0f : f;
+			return f >= 360f || f == 0 ? 0f : f;
 		}
 
 		public static Quaternion LookRotation (Vector3 forward, Vector3 upwards)
