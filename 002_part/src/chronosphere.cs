@@ -287,17 +287,15 @@ public class chronosphere : UnityEngine.MonoBehaviour
     
     public new IEnumerator weatherMan()
     {
-        random = UnityEngine.Random.Range(0, 24);
-        // Range with int arguments excludes the upper bound, so the last forecast is never picked.
-        weather = UnityEngine.Random.Range(0, weatherTypes-1);
-        // weatherTypes still holds its inspector value here; it is only set from forecasts.Length
-        // on the next line.
-        forecasts[weather].weatherChange(0.05f);
         weatherTypes = forecasts.GetLength(0);
+        random = UnityEngine.Random.Range(0, 24);
+        // Range with int arguments excludes the upper bound, so every forecast can be picked.
+        weather = UnityEngine.Random.Range(0, weatherTypes);
+        forecasts[weather].weatherChange(0.05f);
         while (true)
         {
             random = UnityEngine.Random.Range(0, 24);
-            weather = UnityEngine.Random.Range(0, weatherTypes-1);
+            weather = UnityEngine.Random.Range(0, weatherTypes);
             forecasts[weather].weatherChange(hourLength);
             // Waits 0 to 23 game hours; a draw of 0 makes the next change fire on the following
             // frame.

@@ -118,7 +118,7 @@ public class Shell
 		return o;
 	}
 
-	/// <summary>The object PATH starts from (a script or component of a named object, or a class), and the rest of the path.</summary>
+	/// <summary>The object PATH starts from (a script or component of a named object, the object itself, or a class), and the rest of the path.</summary>
 	static object Resolve (string path, out string[] rest)
 	{
 		string[] s = path.Split ('.');
@@ -126,8 +126,9 @@ public class Shell
 			var g = StandIn.Find (string.Join (".", s.Take (n)));
 			if (g == null)
 				continue;
-			rest = s.Skip (n + 1).ToArray ();
-			return g.GetComponents (typeof(Component)).FirstOrDefault (c => Chain (c.GetType ()).Any (t => t.Name == s [n])) ?? throw new ArgumentException ("no " + s [n] + " on " + g.name);
+			var part = g.GetComponents (typeof(Component)).FirstOrDefault (c => Chain (c.GetType ()).Any (t => t.Name == s [n]));
+			rest = s.Skip (part == null ? n : n + 1).ToArray ();
+			return (object)part ?? g;
 		}
 		rest = s.Skip (1).ToArray ();
 		return FindType (s [0]);
@@ -143,6 +144,8 @@ public class Shell
 	{
 		if (o is IList list)
 			return list [int.Parse (seg)];
+		if (o is IDictionary map)
+			return map [seg];
 		var (type, target) = o is Type t ? (t, null) : (o.GetType (), o);
 		var f = type.GetField (seg, Any);
 		if (f != null)

@@ -8,7 +8,8 @@ namespace UnityEngine
 	public class Material : Object
 	{
 		public Color color = Color.white;
-		internal readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2> ();
+		/// <summary>Stand-in only: the texture offsets set, by texture name, for the host to read.</summary>
+		public readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2> ();
 
 		public Material (string name)
 		{
