@@ -28,13 +28,7 @@ public class CloudShift
     /// </summary>
     public void shiftChange(float time)
     {
-        Boo.Lang.Hash lightArgs = new Boo.Lang.Hash();
-        lightArgs.Add("color", lightColor);
-        lightArgs.Add("time", time);
-        iTween.colorTo(lightClouds, lightArgs);
-        Boo.Lang.Hash heavyArgs = new Boo.Lang.Hash();
-        heavyArgs.Add("color", heavyColor);
-        heavyArgs.Add("time", time);
-        iTween.colorTo(heavyClouds, heavyArgs);
+        Shift.fade(lightClouds, lightColor, time);
+        Shift.fade(heavyClouds, heavyColor, time);
     }
 }

@@ -19,14 +19,22 @@ public class Shift
     }
     
     /// <summary>
-    /// Fades the subject's light, or its material where it has no light, to this colour over the
-    /// given seconds.
+    /// Fades the subject to this colour over the given seconds.
     /// </summary>
     public void shiftChange(float time)
     {
+        fade(subject, color, time);
+    }
+    
+    /// <summary>
+    /// Fades a subject's light, or its material where it has no light, to a colour over the given
+    /// seconds.
+    /// </summary>
+    public static void fade(UnityEngine.GameObject target, UnityEngine.Color toColor, float time)
+    {
         Boo.Lang.Hash args = new Boo.Lang.Hash();
-        args.Add("color", color);
+        args.Add("color", toColor);
         args.Add("time", time);
-        iTween.colorTo(subject, args);
+        iTween.colorTo(target, args);
     }
 }

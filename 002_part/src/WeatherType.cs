@@ -42,13 +42,7 @@ public class WeatherType
     {
         rainEffect.SetActive(rain);
         lightningEffect.SetActive(lightning);
-        Boo.Lang.Hash lightArgs = new Boo.Lang.Hash();
-        lightArgs.Add("color", lightCloudColor);
-        lightArgs.Add("time", time);
-        iTween.colorTo(lightClouds, lightArgs);
-        Boo.Lang.Hash heavyArgs = new Boo.Lang.Hash();
-        heavyArgs.Add("color", heavyCloudColor);
-        heavyArgs.Add("time", time);
-        iTween.colorTo(heavyClouds, heavyArgs);
+        Shift.fade(lightClouds, lightCloudColor, time);
+        Shift.fade(heavyClouds, heavyCloudColor, time);
     }
 }

@@ -185,10 +185,6 @@ namespace UnityEngine
 		public static void DrawRay (Vector3 start, Vector3 dir, Color color)
 		{
 		}
-
-		public static void Log (object message)
-		{
-		}
 	}
 
 	public static class Screen

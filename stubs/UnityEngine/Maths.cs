@@ -29,10 +29,6 @@ namespace UnityEngine
 			this.z = z;
 		}
 
-		public Vector3 (float x, float y) : this (x, y, 0)
-		{
-		}
-
 		public static Vector3 zero => new Vector3 (0, 0, 0);
 		public static Vector3 up => new Vector3 (0, 1, 0);
 		public static Vector3 right => new Vector3 (1, 0, 0);
@@ -48,8 +44,6 @@ namespace UnityEngine
 		}
 
 		public static float Distance (Vector3 a, Vector3 b) => (a - b).magnitude;
-
-		public static float Dot (Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
 
 		public static Vector3 Cross (Vector3 a, Vector3 b) => new Vector3 (a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
 
@@ -214,7 +208,5 @@ namespace UnityEngine
 
 		// The upper bound is excluded for whole numbers, as in Unity.
 		public static int Range (int min, int max) => max <= min ? min : source.Next (min, max);
-
-		public static float Range (float min, float max) => min + (float)source.NextDouble () * (max - min);
 	}
 }
