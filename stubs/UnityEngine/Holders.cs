@@ -190,7 +190,6 @@ namespace UnityEngine
 	public static class Screen
 	{
 		public static int width => 1024;
-		public static int height => 768;
 	}
 
 	public static class Application
@@ -203,7 +202,6 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime => 0.02f;
-		public static float timeScale = 1;
 
 		public static float time => (float)(StandIn.frame * 0.02);
 	}
