@@ -26,8 +26,8 @@ public partial class Licht_Steuerung_Kasse : MonoBehaviour
                 Scheinwerfer_Auto_An = 1;
             }
 
-            // Shift+9 also clears the Rotine flag. Otherwise the Automatik routine would not
-            // restart when auto mode is turned back on.
+            // Shift+9 also clears the Rotine flag, so the Automatik routine can restart when auto
+            // mode is turned back on.
             if (Input.GetKey(KeyCode.Alpha9) && Input.GetKey(KeyCode.LeftShift) && Input.GetKey(KeyCode.LeftControl) == false)
             {
                 Scheinwerfer_Auto_An = 0;

@@ -17,8 +17,6 @@ namespace UnityEngine
 		}
 
 		public void SetTextureOffset (string property, Vector2 offset) => offsets [property] = offset;
-
-		public Vector2 GetTextureOffset (string property) => offsets.TryGetValue (property, out var o) ? o : default;
 	}
 
 	public class Renderer : Component

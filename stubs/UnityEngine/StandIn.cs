@@ -20,8 +20,6 @@ namespace UnityEngine
 		/// <summary>The texts the last OnGUI drew, in order.</summary>
 		public static IReadOnlyList<string> Drawn => GUILayout.drawn;
 
-		public static IEnumerable<GameObject> Scene => scene;
-
 		/// <summary>Clears the scene, input, time, GUI and devices.</summary>
 		public static void Reset ()
 		{

@@ -75,8 +75,8 @@ set sky.chronosphere.forecasts 1";
 	{
 		var s = new Scene ("add rain RainScroller\nframes 250");
 		var m = s.Of<Renderer> ("rain").material;
-		Assert.Equal (0.5f, m.GetTextureOffset ("_MainTex").y, 4);
-		Assert.Equal (0.5f, m.GetTextureOffset ("_BumpMap").y, 4);
-		Assert.Equal (0, m.GetTextureOffset ("_BumpMap").x);
+		Assert.Equal (0.5f, m.offsets ["_MainTex"].y, 4);
+		Assert.Equal (0.5f, m.offsets ["_BumpMap"].y, 4);
+		Assert.Equal (0, m.offsets ["_BumpMap"].x);
 	}
 }
