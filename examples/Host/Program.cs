@@ -63,13 +63,19 @@ public class Shell
 		case "frames":
 			for (int i = int.Parse (w [1]); i > 0 && !StandIn.QuitAsked; i--)
 				StandIn.Frame ();
+			if (StandIn.QuitAsked)
+				output.WriteLine ("quit");
 			break;
 		case "enter":
 		case "exit":
 			StandIn.Send (Object (w [1]), w [0] == "enter" ? "OnTriggerEnter" : "OnTriggerExit", Object (w [2]).GetComponent<Collider> ());
 			break;
 		case "mouse":
-			StandIn.Send (Object (w [1]), w [2]);
+			var over = Object (w [1]);
+			if (w [2] != "OnMouseOver")
+				StandIn.Send (over, w [2]);
+			if (w [2] == "OnMouseOver" || w [2] == "OnMouseExit" && StandIn.Pointed == over)
+				StandIn.Pointed = w [2] == "OnMouseOver" ? over : null;
 			break;
 		case "click":
 			StandIn.Click (rest);
@@ -79,8 +85,6 @@ public class Shell
 				output.WriteLine (text);
 			if (StandIn.LevelLoaded != null)
 				output.WriteLine ("level " + StandIn.LevelLoaded);
-			if (StandIn.QuitAsked)
-				output.WriteLine ("quit");
 			break;
 		case "get":
 			output.WriteLine (Text (Get (w [1])));

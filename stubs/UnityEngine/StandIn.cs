@@ -17,6 +17,9 @@ namespace UnityEngine
 		public static string LevelLoaded;
 		public static bool QuitAsked;
 
+		/// <summary>The object the pointer is over: it gets OnMouseOver each frame.</summary>
+		public static GameObject Pointed;
+
 		/// <summary>The texts the last OnGUI drew, in order.</summary>
 		public static IReadOnlyList<string> Drawn => GUILayout.drawn;
 
@@ -31,6 +34,7 @@ namespace UnityEngine
 			Microphone.recording.Clear ();
 			LevelLoaded = null;
 			QuitAsked = false;
+			Pointed = null;
 		}
 
 		public static GameObject Find (string name) => scene.LastOrDefault (g => g.name == name);
@@ -76,7 +80,7 @@ namespace UnityEngine
 		static IEnumerable<MonoBehaviour> Running () =>
 			scene.ToArray ().Where (g => g.active).SelectMany (g => g.components.OfType<MonoBehaviour> ().ToArray ());
 
-		/// <summary>One frame: Start for new scripts, FixedUpdate, Update, due coroutines and invokes, OnGUI.</summary>
+		/// <summary>One frame: Start for new scripts, OnMouseOver to the pointed object, FixedUpdate, Update, due coroutines and invokes, OnGUI.</summary>
 		public static void Frame ()
 		{
 			frame++;
@@ -84,6 +88,8 @@ namespace UnityEngine
 				s.started = true;
 				Call (s, "Start", null);
 			}
+			if (Pointed != null)
+				Send (Pointed, "OnMouseOver");
 			foreach (var s in Running ())
 				Call (s, "FixedUpdate", null);
 			foreach (var s in Running ())

@@ -275,13 +275,14 @@ frames 1";
 	[Fact]
 	public void DialsSetTheTargetSpeedsWithinLimits ()
 	{
-		var s = new Scene (AtDesk + "\nadd podi Podi_Ausleger\nadd podiG Podi_Gondel\nhold mouse0\nmouse podi OnMouseOver\nmouse podiG OnMouseOver\nframes 20");
+		var s = new Scene (AtDesk + "\nadd podi Podi_Ausleger\nadd podiG Podi_Gondel\nmouse podiG OnMouseOver\nhold mouse0\nframes 20");
+		Assert.Equal (20, Pult_Steuerung_Kasse.Drehkranz_Speed_Soll);
+		// The pointer stays over a dial, which reads the buttons every frame until it leaves.
+		s.Run ("release\nmouse podiG OnMouseExit\nmouse podi OnMouseOver\nhold mouse0\nframes 20\nrelease\nframes 100");
 		Assert.Equal (20, Pult_Steuerung_Kasse.Ausleger_Speed_Soll);
 		Assert.Equal (20, Pult_Steuerung_Kasse.Drehkranz_Speed_Soll);
-		s.Run ("release\nmouse podi OnMouseOver\nframes 100");
-		Assert.Equal (20, Pult_Steuerung_Kasse.Ausleger_Speed_Soll);
 		Assert.Equal (312, s.Of<Transform> ("podi.Podi").eulerAngles.y, 2);
-		s.Run ("hold mouse1\nmouse podi OnMouseOver\nframes 40");
+		s.Run ("hold mouse1\nframes 40\nrelease\nmouse podi OnMouseExit\nhold mouse0\nframes 10");
 		Assert.Equal (10, Pult_Steuerung_Kasse.Ausleger_Speed_Soll);
 	}
 

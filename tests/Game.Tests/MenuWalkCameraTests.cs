@@ -26,7 +26,7 @@ public class MenuWalkCameraTests
 		s.Run ("click Spiel starten(Aufgebaut)\nframes 1");
 		Assert.Equal ("DalviVia_Aufgebaut", StandIn.LevelLoaded);
 		s.Run ("click Spiel verlassen\nframes 1");
-		Assert.True (StandIn.QuitAsked);
+		Assert.EndsWith ("quit" + System.Environment.NewLine, s.Output.ToString ());
 	}
 
 	[Fact]
