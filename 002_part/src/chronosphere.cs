@@ -216,8 +216,9 @@ public class chronosphere : UnityEngine.MonoBehaviour
         sortShifts(cloudShifts);
         sortShifts(sunShifts);
         sortShifts(nightSphereShifts);
-        // latestShift is reused across all four scans; if no entry in an array qualifies, the
-        // index left over from the previous array is used.
+        // Each scan starts from its array's last shift, the one still in force from the day before,
+        // and ends on the latest shift at or before hourStart.
+        latestShift = Extensions.get_length(sunShifts) - 1;
         int num = 0;
         while (num < Extensions.get_length(sunShifts))
         {
@@ -230,6 +231,7 @@ public class chronosphere : UnityEngine.MonoBehaviour
         // A near-instant change puts the subject in its current state at startup; an empty array
         // throws here.
         sunShifts[latestShift].shiftChange(0.05f);
+        latestShift = Extensions.get_length(nightSphereShifts) - 1;
         int num2 = 0;
         while (num2 < Extensions.get_length(nightSphereShifts))
             {
@@ -240,6 +242,7 @@ public class chronosphere : UnityEngine.MonoBehaviour
                 num2++;
             }
         nightSphereShifts[latestShift].shiftChange(0.05f);
+        latestShift = Extensions.get_length(moonShifts) - 1;
         int num3 = 0;
         while (num3 < Extensions.get_length(moonShifts))
             {
@@ -250,6 +253,7 @@ public class chronosphere : UnityEngine.MonoBehaviour
                 num3++;
             }
         moonShifts[latestShift].shiftChange(0.05f);
+        latestShift = Extensions.get_length(cloudShifts) - 1;
         int num4 = 0;
         while (num4 < cloudShifts.GetLength(0))
             {

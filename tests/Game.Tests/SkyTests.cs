@@ -55,6 +55,13 @@ set sky.chronosphere.forecasts 1";
 	}
 
 	[Fact]
+	public void ASubjectWhoseShiftsAllComeLaterStartsOnTheDaysLastShift ()
+	{
+		var s = new Scene (Sky.Replace ("moonShifts 1", "moonShifts 2\nset sky.chronosphere.moonShifts.0.startHour 9\nset sky.chronosphere.moonShifts.0.color 0,1,0\nset sky.chronosphere.moonShifts.1.startHour 7") + "\nframes 3");
+		Assert.Equal (new Color (0, 1, 0).ToString (), s.Of<Renderer> ("sky.moon").material.color.ToString ());
+	}
+
+	[Fact]
 	public void EveryForecastComesUpWithItsRainAndLightning ()
 	{
 		var s = new Scene (Sky.Replace ("daySpeed 2", "daySpeed 0.04") + "\nset sky.chronosphere.forecasts 2\nset sky.chronosphere.forecasts.1.rain true\nset sky.chronosphere.forecasts.1.lightning true\nframes 1");
