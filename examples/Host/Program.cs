@@ -71,11 +71,12 @@ public class Shell
 			StandIn.Send (Object (w [1]), w [0] == "enter" ? "OnTriggerEnter" : "OnTriggerExit", Object (w [2]).GetComponent<Collider> ());
 			break;
 		case "mouse":
-			var over = Object (w [1]);
-			if (w [2] != "OnMouseOver")
-				StandIn.Send (over, w [2]);
-			if (w [2] == "OnMouseOver" || w [2] == "OnMouseExit" && StandIn.Pointed == over)
-				StandIn.Pointed = w [2] == "OnMouseOver" ? over : null;
+			if (w [2] == "OnMouseOver")
+				StandIn.Pointed = Object (w [1]);
+			else
+				StandIn.Send (Object (w [1]), w [2]);
+			if (w [2] == "OnMouseExit")
+				StandIn.Pointed = null;
 			break;
 		case "click":
 			StandIn.Click (rest);
