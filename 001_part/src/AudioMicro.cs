@@ -84,12 +84,16 @@ public class AudioMicro : MonoBehaviour
 				// Micro_1 plays inside Echo.
 				if (Echo_On_Off == 1 && Micro_On_Off == 0) {
 						New_Clip = Microphone.Start ("Built-in Microphone", true, 999, 44100);
-						StartCoroutine (Echo ());
+						StartCoroutine ("Echo");
 						Echo_On_Off = 2;
 				}
 		
+				// Echo on a live mic restarts the recording, so Micro_1 and the echoes start at the
+				// live voice and not at a clip start that lies seconds behind.
 				if (Micro_On_Off == 2 && Echo_On_Off == 1) {	
-						StartCoroutine (Echo ());
+						Microphone.End ("Built-in Microphone");
+						New_Clip = Microphone.Start ("Built-in Microphone", true, 999, 44100);
+						StartCoroutine ("Echo");
 						Echo_On_Off = 2;
 				}
 		
@@ -101,6 +105,7 @@ public class AudioMicro : MonoBehaviour
 		
 		
 				if (Echo_On_Off == 0) {
+						StopCoroutine ("Echo");
 						Micro_2.Stop ();
 						Micro_3.Stop ();
 						Micro_4.Stop ();
@@ -160,7 +165,7 @@ public class AudioMicro : MonoBehaviour
 
 		/// <summary>
 		/// Starts each echo source one delay after the previous one on the same recording clip.
-		/// Echo_On_Off is checked only once, at the start.
+		/// Echo_On_Off is checked only once, at the start; releasing the echo key stops the routine.
 		/// </summary>
 		IEnumerator Echo ()
 		{

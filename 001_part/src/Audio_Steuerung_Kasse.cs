@@ -27,8 +27,8 @@ public class Audio_Steuerung_Kasse : MonoBehaviour {
 	/// </summary>
 	public static float Volume_Sounds = 0.5f;
 	/// <summary>
-	/// Edge latches for Shift+F1..F7: set on the first frame the combo is seen, cleared only when
-	/// the F key is released, so a held key fires once.
+	/// Edge latches for F1..F12, with Shift (F1..F7) or for the jingles: set on the first frame the
+	/// key is seen, cleared only when the F key is released, so a held key fires once.
 	/// </summary>
 	public int Musik_Schaltung_1;
 	public int Musik_Schaltung_2;
@@ -37,6 +37,11 @@ public class Audio_Steuerung_Kasse : MonoBehaviour {
 	public int Musik_Schaltung_5;
 	public int Musik_Schaltung_6;
 	public int Musik_Schaltung_7;
+	public int Musik_Schaltung_8;
+	public int Musik_Schaltung_9;
+	public int Musik_Schaltung_10;
+	public int Musik_Schaltung_11;
+	public int Musik_Schaltung_12;
 	public AudioSource Lichtkorb_L_Musik;
 	public AudioSource Lichtkorb_L_Jingles;
 	public AudioSource Lichtkorb_L_Signal;
@@ -238,9 +243,20 @@ public class Audio_Steuerung_Kasse : MonoBehaviour {
 		
 				if ((Input.GetKey(KeyCode.F7)) == false){
 					Musik_Schaltung_7 = 0;}
+				if ((Input.GetKey(KeyCode.F8)) == false){
+					Musik_Schaltung_8 = 0;}
+				if ((Input.GetKey(KeyCode.F9)) == false){
+					Musik_Schaltung_9 = 0;}
+				if ((Input.GetKey(KeyCode.F10)) == false){
+					Musik_Schaltung_10 = 0;}
+				if ((Input.GetKey(KeyCode.F11)) == false){
+					Musik_Schaltung_11 = 0;}
+				if ((Input.GetKey(KeyCode.F12)) == false){
+					Musik_Schaltung_12 = 0;}
 
 			//Klingeln
-				if (Input.GetKey(KeyCode.F1) && !(Input.GetKey(KeyCode.LeftShift))){
+				if (Input.GetKey(KeyCode.F1) && !(Input.GetKey(KeyCode.LeftShift)) && (Musik_Schaltung_1 == 0)){
+					Musik_Schaltung_1 = 1;
 					Lichtkorb_L_Jingles.clip = Jingle_1;
 					Lichtkorb_R_Jingles.clip = Jingle_1;
 					Lichtkorb_L_Jingles.Stop();
@@ -248,7 +264,8 @@ public class Audio_Steuerung_Kasse : MonoBehaviour {
 					Lichtkorb_L_Jingles.Play();
 					Lichtkorb_R_Jingles.Play();}
 		
-				if (Input.GetKey(KeyCode.F2) && !(Input.GetKey(KeyCode.LeftShift))){
+				if (Input.GetKey(KeyCode.F2) && !(Input.GetKey(KeyCode.LeftShift)) && (Musik_Schaltung_2 == 0)){
+					Musik_Schaltung_2 = 1;
 					Lichtkorb_L_Jingles.clip = Jingle_2;
 					Lichtkorb_R_Jingles.clip = Jingle_2;
 					Lichtkorb_L_Jingles.Stop();
@@ -256,7 +273,8 @@ public class Audio_Steuerung_Kasse : MonoBehaviour {
 					Lichtkorb_L_Jingles.Play();
 					Lichtkorb_R_Jingles.Play();}		
 		
-				if (Input.GetKey(KeyCode.F3) && !(Input.GetKey(KeyCode.LeftShift))){
+				if (Input.GetKey(KeyCode.F3) && !(Input.GetKey(KeyCode.LeftShift)) && (Musik_Schaltung_3 == 0)){
+					Musik_Schaltung_3 = 1;
 					Lichtkorb_L_Jingles.clip = Jingle_3;
 					Lichtkorb_R_Jingles.clip = Jingle_3;
 					Lichtkorb_L_Jingles.Stop();
@@ -264,7 +282,8 @@ public class Audio_Steuerung_Kasse : MonoBehaviour {
 					Lichtkorb_L_Jingles.Play();
 					Lichtkorb_R_Jingles.Play();}
 		
-				if (Input.GetKey(KeyCode.F4) && !(Input.GetKey(KeyCode.LeftShift))){
+				if (Input.GetKey(KeyCode.F4) && !(Input.GetKey(KeyCode.LeftShift)) && (Musik_Schaltung_4 == 0)){
+					Musik_Schaltung_4 = 1;
 					Lichtkorb_L_Jingles.clip = Jingle_4;
 					Lichtkorb_R_Jingles.clip = Jingle_4;
 					Lichtkorb_L_Jingles.Stop();
@@ -272,7 +291,8 @@ public class Audio_Steuerung_Kasse : MonoBehaviour {
 					Lichtkorb_L_Jingles.Play();
 					Lichtkorb_R_Jingles.Play();}
 		
-				if (Input.GetKey(KeyCode.F5) && !(Input.GetKey(KeyCode.LeftShift))){
+				if (Input.GetKey(KeyCode.F5) && !(Input.GetKey(KeyCode.LeftShift)) && (Musik_Schaltung_5 == 0)){
+					Musik_Schaltung_5 = 1;
 					Lichtkorb_L_Jingles.clip = Jingle_5;
 					Lichtkorb_R_Jingles.clip = Jingle_5;
 					Lichtkorb_L_Jingles.Stop();
@@ -280,7 +300,8 @@ public class Audio_Steuerung_Kasse : MonoBehaviour {
 					Lichtkorb_L_Jingles.Play();
 					Lichtkorb_R_Jingles.Play();}
 		
-				if (Input.GetKey(KeyCode.F6) && !(Input.GetKey(KeyCode.LeftShift))){
+				if (Input.GetKey(KeyCode.F6) && !(Input.GetKey(KeyCode.LeftShift)) && (Musik_Schaltung_6 == 0)){
+					Musik_Schaltung_6 = 1;
 					Lichtkorb_L_Jingles.clip = Jingle_6;
 					Lichtkorb_R_Jingles.clip = Jingle_6;
 					Lichtkorb_L_Jingles.Stop();
@@ -288,7 +309,8 @@ public class Audio_Steuerung_Kasse : MonoBehaviour {
 					Lichtkorb_L_Jingles.Play();
 					Lichtkorb_R_Jingles.Play();}
 		
-				if (Input.GetKey(KeyCode.F7) && !(Input.GetKey(KeyCode.LeftShift))){
+				if (Input.GetKey(KeyCode.F7) && !(Input.GetKey(KeyCode.LeftShift)) && (Musik_Schaltung_7 == 0)){
+					Musik_Schaltung_7 = 1;
 					Lichtkorb_L_Jingles.clip = Jingle_7;
 					Lichtkorb_R_Jingles.clip = Jingle_7;
 					Lichtkorb_L_Jingles.Stop();
@@ -296,7 +318,8 @@ public class Audio_Steuerung_Kasse : MonoBehaviour {
 					Lichtkorb_L_Jingles.Play();
 					Lichtkorb_R_Jingles.Play();}
 		
-				if (Input.GetKey(KeyCode.F8) && !(Input.GetKey(KeyCode.LeftShift))){
+				if (Input.GetKey(KeyCode.F8) && !(Input.GetKey(KeyCode.LeftShift)) && (Musik_Schaltung_8 == 0)){
+					Musik_Schaltung_8 = 1;
 					Lichtkorb_L_Jingles.clip = Jingle_8;
 					Lichtkorb_R_Jingles.clip = Jingle_8;
 					Lichtkorb_L_Jingles.Stop();
@@ -304,7 +327,8 @@ public class Audio_Steuerung_Kasse : MonoBehaviour {
 					Lichtkorb_L_Jingles.Play();
 					Lichtkorb_R_Jingles.Play();}
 		
-				if (Input.GetKey(KeyCode.F9) && !(Input.GetKey(KeyCode.LeftShift))){
+				if (Input.GetKey(KeyCode.F9) && !(Input.GetKey(KeyCode.LeftShift)) && (Musik_Schaltung_9 == 0)){
+					Musik_Schaltung_9 = 1;
 					Lichtkorb_L_Jingles.clip = Jingle_9;
 					Lichtkorb_R_Jingles.clip = Jingle_9;
 					Lichtkorb_L_Jingles.Stop();
@@ -312,7 +336,8 @@ public class Audio_Steuerung_Kasse : MonoBehaviour {
 					Lichtkorb_L_Jingles.Play();
 					Lichtkorb_R_Jingles.Play();}
 		
-				if (Input.GetKey(KeyCode.F10) && !(Input.GetKey(KeyCode.LeftShift))){
+				if (Input.GetKey(KeyCode.F10) && !(Input.GetKey(KeyCode.LeftShift)) && (Musik_Schaltung_10 == 0)){
+					Musik_Schaltung_10 = 1;
 					Lichtkorb_L_Jingles.clip = Jingle_10;
 					Lichtkorb_R_Jingles.clip = Jingle_10;
 					Lichtkorb_L_Jingles.Stop();
@@ -320,7 +345,8 @@ public class Audio_Steuerung_Kasse : MonoBehaviour {
 					Lichtkorb_L_Jingles.Play();
 					Lichtkorb_R_Jingles.Play();}
 		
-				if (Input.GetKey(KeyCode.F11) && !(Input.GetKey(KeyCode.LeftShift))){
+				if (Input.GetKey(KeyCode.F11) && !(Input.GetKey(KeyCode.LeftShift)) && (Musik_Schaltung_11 == 0)){
+					Musik_Schaltung_11 = 1;
 					Lichtkorb_L_Jingles.clip = Jingle_11;
 					Lichtkorb_R_Jingles.clip = Jingle_11;
 					Lichtkorb_L_Jingles.Stop();
@@ -328,7 +354,8 @@ public class Audio_Steuerung_Kasse : MonoBehaviour {
 					Lichtkorb_L_Jingles.Play();
 					Lichtkorb_R_Jingles.Play();}
 		
-				if (Input.GetKey(KeyCode.F12) && !(Input.GetKey(KeyCode.LeftShift))){
+				if (Input.GetKey(KeyCode.F12) && !(Input.GetKey(KeyCode.LeftShift)) && (Musik_Schaltung_12 == 0)){
+					Musik_Schaltung_12 = 1;
 					Lichtkorb_L_Jingles.clip = Jingle_12;
 					Lichtkorb_R_Jingles.clip = Jingle_12;
 					Lichtkorb_L_Jingles.Stop();

@@ -83,7 +83,7 @@ public class Deichsel : MonoBehaviour
 								Anhaengen = 0;
 								Anhaengen_Mode = 0;
 								hingeJoint.connectedBody = Leer;
-								New_Object.rigidbody.mass = 500;
+								Kupplung.rigidbody.mass = 500;
 						}
 						
 						
@@ -102,7 +102,7 @@ public class Deichsel : MonoBehaviour
 								Anhaengen = 0;
 								Anhaengen_Mode = 0;
 								hingeJoint.connectedBody = Leer;
-								New_Object.rigidbody.mass = 500;
+								Kupplung.rigidbody.mass = 500;
 								
 								// On a truck release the hitch point is set to 498 or 503. The
 								// block below then corrects it to 500 or 501 on a later hitch.

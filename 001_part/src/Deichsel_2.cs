@@ -84,7 +84,7 @@ public class Deichsel_2 : MonoBehaviour {
                 // The joint is moved to the Leer body rather than cleared, and the coupling mass
                 // returns to 500.
                 hingeJoint.connectedBody = Leer;
-                New_Object.rigidbody.mass = 500;
+                Kupplung.rigidbody.mass = 500;
             }
             if (Anhaengen == 1 && Input.GetKey(KeyCode.V) && Input.GetKey(KeyCode.LeftShift))
             {
@@ -103,7 +103,7 @@ public class Deichsel_2 : MonoBehaviour {
                 Anhaengen = 0;
                 Anhaengen_Mode = 0;
                 hingeJoint.connectedBody = Leer;
-                New_Object.rigidbody.mass = 500;
+                Kupplung.rigidbody.mass = 500;
                 // Moves the attachment point's mass to 498 or 503, outside the 501 marker range,
                 // depending on which side of 501 it started.
                 if (Anhaengepunkt.mass < 501)

@@ -100,7 +100,7 @@ public class Deichsel_Kasse : MonoBehaviour {
 				Anhaengen = 0;
 				Anhaengen_Mode = 0;
 				hingeJoint.connectedBody = Leer;
-				New_Object.rigidbody.mass = 500;	
+				Kupplung.rigidbody.mass = 500;	
 			}
 			
 			//Spezialbedingung, wenn über die Anhängerkupplung abgekoppelt wird.
@@ -118,7 +118,7 @@ public class Deichsel_Kasse : MonoBehaviour {
 				Anhaengen = 0;
 				Anhaengen_Mode = 0;
 				hingeJoint.connectedBody = Leer;
-				New_Object.rigidbody.mass = 500;	
+				Kupplung.rigidbody.mass = 500;	
 				// Pushes the attachment point outside 499..502 (498 or 503) so the correction
 				// block below leaves it alone while uncoupled.
 				if (Anhaengepunkt.mass < 501){Anhaengepunkt.mass = 498;}

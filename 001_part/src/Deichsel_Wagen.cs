@@ -93,7 +93,7 @@ public class Deichsel_Wagen : MonoBehaviour
                 Anhaengen = 0;
                 Anhaengen_Mode = 0;
                 hingeJoint.connectedBody = Leer;
-                New_Object.rigidbody.mass = 500f;
+                Kupplung.rigidbody.mass = 500f;
             }
 
             if (Anhaengen == 1 && Input.GetKey(KeyCode.V) && Input.GetKey(KeyCode.LeftShift))
@@ -116,7 +116,7 @@ public class Deichsel_Wagen : MonoBehaviour
                 hingeJoint.connectedBody = Leer;
                 // Restores the free-coupling mass so the range checks no longer treat this
                 // coupling as hitched.
-                New_Object.rigidbody.mass = 500f;
+                Kupplung.rigidbody.mass = 500f;
 
                 if (Anhaengepunkt.mass < 501)
                 {

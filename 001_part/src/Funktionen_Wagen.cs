@@ -305,11 +305,14 @@ public class Funktionen_Wagen : MonoBehaviour
 			Gelblicht_1_Flare.gameObject.active = false;
 			Gelblicht_2_Flare.gameObject.active = false;
 		}
-		// Only these four colliders receive brake torque.
 		WheelCollider_VVL.brakeTorque = Brake;
 		WheelCollider_VVR.brakeTorque = Brake;
 		WheelCollider_VHL.brakeTorque = Brake;
 		WheelCollider_VHR.brakeTorque = Brake;
+		WheelCollider_HVL.brakeTorque = Brake;
+		WheelCollider_HVR.brakeTorque = Brake;
+		WheelCollider_HHL.brakeTorque = Brake;
+		WheelCollider_HHR.brakeTorque = Brake;
 
 		// This converts revolutions per minute into degrees for this step. For example, at 60 rpm
 		// and a step of 0.02 s, 60/60*360*0.02 = 7.2 degrees.

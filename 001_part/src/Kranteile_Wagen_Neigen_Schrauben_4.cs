@@ -71,10 +71,10 @@ void OnTriggerExit ( Collider Exit_Object)
   	Schrauben_Auf_2.active=false ;
   	
    
-   // Shift+P and Shift+O turn 0.25 degrees per physics step, about 12.5 degrees a second at the
-   // default 50 Hz step.
-   if (Input.GetKey ( KeyCode.P)&& Input.GetKey ( KeyCode.LeftShift ) )   {transform.Rotate (0.0f,-0.25f,0.0f);;	}
-     if (Input.GetKey ( KeyCode.O)&& Input.GetKey ( KeyCode.LeftShift ) )   {transform.Rotate (0.0f,0.25f,0.0f);;		}
+   // Shift+P and Shift+O tilt the part about its x axis, as P and O swing the hook, 0.25 degrees
+   // per physics step, about 12.5 degrees a second at the default 50 Hz step.
+   if (Input.GetKey ( KeyCode.P)&& Input.GetKey ( KeyCode.LeftShift ) )   {transform.Rotate (-0.25f,0.0f,0.0f);;	}
+     if (Input.GetKey ( KeyCode.O)&& Input.GetKey ( KeyCode.LeftShift ) )   {transform.Rotate (0.25f,0.0f,0.0f);;		}
     }
  
      // After release the part snaps back every step to the last spot entered; without a spot it

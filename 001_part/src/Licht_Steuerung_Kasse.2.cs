@@ -160,6 +160,8 @@ public partial class Licht_Steuerung_Kasse : MonoBehaviour
         {
             Scheinwerfer_Strobo = 0;
             Scheinwerfer_Strobo_Rotine = 0;
+            Lauflicht_Strobo_Weiss = 0;
+            Lauflicht_Strobo_Blau = 0;
         }
 
         // The chaser strobe overrides every chaser below: each of those blocks also requires both

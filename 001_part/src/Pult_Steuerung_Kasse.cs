@@ -163,14 +163,13 @@ public class Pult_Steuerung_Kasse : MonoBehaviour {
 	  Ausleger_Motor.pitch = 0.0f;
 	 } else 
 	 {
-	   // Pitch follows the signed swing speed. At 110 it plays at normal pitch. A negative speed
-	   // while swinging right gives a negative pitch.
-	   Ausleger_Motor.pitch = (Ausleger_Speed_2/110.0f);
+	   // Pitch follows the swing speed in either direction. At 110 it plays at normal pitch.
+	   Ausleger_Motor.pitch = Mathf.Abs(Ausleger_Speed_2/110.0f);
 	 }
 
 	
-	 // Gondola motor pitch reaches 1 at speed 150 and is 0 at rest.
-	 Drehkranz_Motor.pitch = (Drehkranz_Speed/150.0f);
+	 // Gondola motor pitch reaches 1 at speed 150 in either direction and is 0 at rest.
+	 Drehkranz_Motor.pitch = Mathf.Abs(Drehkranz_Speed/150.0f);
 
 	 if(Pult_On == 1)
 	 { 
@@ -1071,10 +1070,19 @@ public class Pult_Steuerung_Kasse : MonoBehaviour {
        {
         Pult_On = 0;
         Player.Pult_Active = 0;
-        Ausleger_Hydraulikpumpe_An = 4;
-        Drehkranz_Hydraulikpumpe_An = 4;
+        // The pump blocks run only while the desk is on, so both pumps are stopped here.
+        Ausleger_Hydraulikpumpe_An = 0;
+        Drehkranz_Hydraulikpumpe_An = 0;
+        Ausleger_Hydraulik_Start.Stop();
+        Ausleger_Hydraulik_An.Stop();
+        Ausleger_Hydraulik_Stop.Play();
+        Drehkranz_Hydraulik_Start.Stop();
+        Drehkranz_Hydraulik_An.Stop();
+        Drehkranz_Hydraulik_Stop.Play();
      	 Ausleger_Bremse = 1;
         Drehkranz_Bremse = 1;
+        Drehkranz_Drehen = 0;
+        Drehkranz_Vorruecken = 0;
         Licht_Steuerung_Kasse.Scheinwerfer_An = 0;
         Licht_Steuerung_Kasse.Lauflicht_Schrift_An = 0;
         Licht_Steuerung_Kasse.Lauflicht_Ausleger_An = 0;

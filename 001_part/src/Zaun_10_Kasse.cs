@@ -68,6 +68,8 @@ public class Zaun_10_Kasse : MonoBehaviour
 			// While carried the upper spot is solid; it becomes a trigger again only once set down
 			// low.
 			Pos_Auf.collider.isTrigger = false;
+			// Neighbours see neither spot while the section is carried.
+			Ablege_Pos_Stat = 0;
 			// Follows the player's holder every physics step; the carried segment has no physics
 			// of its own here.
 			this.transform.position = Spieler_Halterung.position;

@@ -67,6 +67,8 @@ public class Zaun_11_Kasse : MonoBehaviour
 		if(Ladung_Aufgenommen == 1)
 		{
 			Pos_Auf.collider.isTrigger = false;
+			// Neighbours see neither spot while the section is carried.
+			Ablege_Pos_Stat = 0;
 			this.transform.position = Spieler_Halterung.position;
 			this.transform.rotation = Spieler_Halterung.rotation;
 		}

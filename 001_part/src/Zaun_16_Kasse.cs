@@ -65,6 +65,8 @@ public class Zaun_16_Kasse : MonoBehaviour
 		{
 			// Upper spot solid while carried.
 			Pos_Auf.collider.isTrigger = false;
+			// Neighbours see neither spot while the section is carried.
+			Ablege_Pos_Stat = 0;
 			this.transform.position = Spieler_Halterung.position;
 			this.transform.rotation = Spieler_Halterung.rotation;
 		}

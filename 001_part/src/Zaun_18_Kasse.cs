@@ -66,6 +66,8 @@ public class Zaun_18_Kasse : MonoBehaviour {
 			// While carried, the Pos_Auf marker turns solid, so its trigger cannot fire and no
 			// set-down hint appears during that time.
 			Pos_Auf.collider.isTrigger = false;
+			// Neighbours see neither spot while the section is carried.
+			Ablege_Pos_Stat = 0;
 			transform.position = Spieler_Halterung.transform.position;
 			transform.rotation = Spieler_Halterung.transform.rotation;
 		}

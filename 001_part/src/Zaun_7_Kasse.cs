@@ -6,8 +6,8 @@ using UnityEngine;
 /// </summary>
 public class Zaun_7_Kasse : MonoBehaviour {
     /// <summary>
-    /// Copied from Ablege_Pos in every FixedUpdate so neighbouring panels can read it. Because it
-    /// is static, all instances of this class share one value.
+    /// Copied from Ablege_Pos in every FixedUpdate, 0 while carried, so neighbouring panels can read
+    /// it. Because it is static, all instances of this class share one value.
     /// </summary>
     public static int Ablege_Pos_Stat = 2;
 
@@ -81,6 +81,8 @@ public class Zaun_7_Kasse : MonoBehaviour {
             // Holding the panel makes Pos_Auf solid. It becomes a trigger again only when the
             // panel is set down at position 2.
             Pos_Auf.collider.isTrigger = false;
+            // Neighbours see neither spot while the section is carried.
+            Ablege_Pos_Stat = 0;
             transform.position = Spieler_Halterung.position;
             transform.rotation = Spieler_Halterung.rotation;
         }

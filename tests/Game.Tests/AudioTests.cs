@@ -74,6 +74,8 @@ public class AudioTests
 		s.Run ("frames 50");
 		Assert.False (Source (s, "Lichtkorb_L_Jingles").isPlaying);
 		Assert.Equal (0.5f, Source (s, "Lichtkorb_L_Musik").volume, 4);
+		s.Run ("hold f3\nframes 30\nrelease\nframes 25");
+		Assert.False (Source (s, "Lichtkorb_R_Jingles").isPlaying);
 		s.Run ("hold return\nframes 2");
 		Assert.Equal (0.1f, Source (s, "Lichtkorb_R_Musik").volume, 4);
 	}
@@ -110,6 +112,10 @@ public class AudioTests
 		Assert.Equal (-60f / 90, Source (s, "Micro_1").pan, 3);
 		s.Run ("set desk.Sound_Quelle.Transform.eulerAngles 0,150,0\nframes 1");
 		Assert.Equal (30f / 90, Source (s, "Micro_1").pan, 3);
+		var live = Source (s, "Micro_1").clip;
+		s.Run ("hold backspace\nframes 1");
+		Assert.NotSame (live, Source (s, "Micro_1").clip);
+		Assert.True (Source (s, "Micro_1").isPlaying);
 		s.Run ("release\nframes 1");
 		Assert.False (Microphone.IsRecording ("Built-in Microphone"));
 		Assert.False (Source (s, "Micro_1").isPlaying);

@@ -182,5 +182,8 @@ frames 1");
 		Assert.False (StandIn.Find ("bolts.Schrauben").active);
 		Assert.False (StandIn.Find ("tilt.Schrauben_Ab_1").active || StandIn.Find ("tilt.Schrauben_Auf_1").active);
 		Assert.Equal (90, s.Of<Transform> ("tilt").eulerAngles.y, 2);
+		s.Run ("hold left shift p\nframes 20\nrelease\nframes 1");
+		Assert.Equal (355, s.Of<Transform> ("tilt").eulerAngles.x, 2);
+		Assert.Equal (90, s.Of<Transform> ("tilt").eulerAngles.y, 2);
 	}
 }

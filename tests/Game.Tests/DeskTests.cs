@@ -97,7 +97,7 @@ frames 1";
 		Assert.NotEqual (0, Pult_Steuerung_Kasse.Ausleger_Schwingen);
 		float angle = s.F ("desk.Pult_Steuerung_Kasse.Ausleger_Winkel"), speed = Pult_Steuerung_Kasse.Ausleger_Speed_2;
 		s.Run ("frames 1");
-		Assert.Equal (speed / 110, s.Of<AudioSource> ("desk.Ausleger_Motor").pitch, 4);
+		Assert.Equal (Mathf.Abs (speed) / 110, s.Of<AudioSource> ("desk.Ausleger_Motor").pitch, 4);
 		Assert.Equal (angle + speed / 50, s.F ("desk.Pult_Steuerung_Kasse.Ausleger_Winkel"), 4);
 		Assert.Equal ((angle + speed / 50 + 360) % 360, s.Of<Transform> ("desk.Achse").eulerAngles.z, 2);
 		s.Run ("hold r\nframes 1\nrelease\nframes 4000");
@@ -169,7 +169,7 @@ frames 1";
 	}
 
 	[Fact]
-	public void EmergencyStopEndsTheRide ()
+	public void EmergencyStopOrBoothHydraulicsEndTheRide ()
 	{
 		var s = new Scene (ArmUp + "\nhold g\nframes 1\nhold t\nframes 300\nrelease\nhold right shift\nframes 1\nrelease");
 		Assert.Equal (0, Pult_Steuerung_Kasse.Ausleger_Hydraulikpumpe_An);
@@ -180,6 +180,14 @@ frames 1";
 		Assert.Equal (1, Pult_Steuerung_Kasse.Drehkranz_Bremse);
 		s.Run ("frames 4000");
 		Assert.Equal (0, Pult_Steuerung_Kasse.Ausleger_Schwingen);
+		Assert.Equal (0, s.F ("desk.Pult_Steuerung_Kasse.Drehkranz_Speed"));
+		// The booth hydraulics switch the desk off and stop the pumps and the gondola as well.
+		s = new Scene (ArmUp + "\nhold g\nframes 100\nrelease\nset Hydraulik_Steuerung_Kasse.Hydraulik_On 1\nframes 1");
+		Assert.Equal (0, Pult_Steuerung_Kasse.Pult_On);
+		Assert.Equal (0, Pult_Steuerung_Kasse.Ausleger_Hydraulikpumpe_An);
+		Assert.False (s.Of<AudioSource> ("desk.Ausleger_Hydraulik_An").isPlaying);
+		Assert.True (s.Of<AudioSource> ("desk.Drehkranz_Hydraulik_Stop").isPlaying);
+		s.Run ("frames 100");
 		Assert.Equal (0, s.F ("desk.Pult_Steuerung_Kasse.Drehkranz_Speed"));
 	}
 

@@ -146,5 +146,8 @@ public class SetUpTests
 		Assert.Equal (new Vector3 (19, 0, -9), s.Of<Transform> ("z19").position);
 		Assert.Equal (2, Zaun_19_Kasse.Ablege_Pos_Stat);
 		Assert.True (s.Of<Collider> ("z19.Pos_Auf").isTrigger);
+		s.Run ("exit z19 player\nenter z18 player\nframes 1\nhold h\nframes 1\nrelease\nframes 1\nenter z19 player\nframes 1");
+		Assert.Equal (new Vector3 (0, 1, 2), s.Of<Transform> ("z18").position);
+		Assert.Empty (StandIn.Drawn);
 	}
 }
