@@ -62,7 +62,7 @@ public class Fahrfunktionen : MonoBehaviour
 	{
 		// Speed from the left rear wheel: 2π·r·rpm·60/1000. With r=0.5 and rpm=100 this is about
 		// 18.85 km/h, rounded to 19.
-		Aktuell_KmH = 6.2831855f * WheelCollider_HHL.radius * WheelCollider_HHL.rpm * 60f / 1000f;
+		Aktuell_KmH = 2 * Mathf.PI * WheelCollider_HHL.radius * WheelCollider_HHL.rpm * 60f / 1000f;
 		Aktuell_KmH = Mathf.Round(Aktuell_KmH);
 	}
 

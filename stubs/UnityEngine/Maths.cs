@@ -164,6 +164,8 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
+		public const float PI = (float)Math.PI;
+
 		public static float Abs (float f) => Math.Abs (f);
 
 		// Unity rounds halves to the even number, as .NET does.
