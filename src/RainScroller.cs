@@ -3,19 +3,14 @@ using System;
 [Serializable]
 public class RainScroller : UnityEngine.MonoBehaviour
 {
-    public float scrollSpeed;
+    public float scrollSpeed = 0.1f;
     
-    public RainScroller()
-    {
-        scrollSpeed = 0.1f;
-    }
-    
-    public new void Update()
+    public void Update()
     {
         // The offset grows with elapsed time, so speed is in texture lengths per second; e.g. 0.1
         // scrolls one full tile every 10 s.
-        float num = UnityEngine.Time.time * scrollSpeed;
-        ((UnityEngine.Component)this).renderer.material.SetTextureOffset("_BumpMap", new UnityEngine.Vector2(0f, num));
-        ((UnityEngine.Component)this).renderer.material.SetTextureOffset("_MainTex", new UnityEngine.Vector2(0f, num));
+        float offset = UnityEngine.Time.time * scrollSpeed;
+        renderer.material.SetTextureOffset("_BumpMap", new UnityEngine.Vector2(0f, offset));
+        renderer.material.SetTextureOffset("_MainTex", new UnityEngine.Vector2(0f, offset));
     }
 }
