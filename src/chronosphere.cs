@@ -46,7 +46,7 @@ public class chronosphere : UnityEngine.MonoBehaviour
     
     public int weatherTypes;
     
-    public new void Start()
+    public void Start()
     {
         initializeHour();
         solRotation();
@@ -73,9 +73,9 @@ public class chronosphere : UnityEngine.MonoBehaviour
             }
         // Each hour is 15 degrees and hour 0 sits at 270; e.g. hour 6 gives 360, hour 12 gives
         // 450.
-        int num = 270 + hourStart*15;
+        int sunAngle = 270 + hourStart*15;
         UnityEngine.Vector3 eulerAngles = sun.transform.eulerAngles;
-        eulerAngles.x = num;
+        eulerAngles.x = sunAngle;
         sun.transform.eulerAngles = eulerAngles;
         // hourTrack starts equal to the normalized hourStart so the first hourCount tick advances
         // to the next hour.
@@ -120,95 +120,60 @@ public class chronosphere : UnityEngine.MonoBehaviour
         iTween.rotateBy(nightSphere, nightSphereArgs);
     }
     
-    public new void updateShift()
+    public void updateShift()
     {
+        for (int i = 0; i < sunShifts.GetLength(0); i++)
         {
-            for (int i = 0; i < sunShifts.GetLength(0); i++)
-            {
-                if (sunShifts[i].startHour == hourTrack)
-                    {
-                        sunShifts[i].shiftChange(hourLength);
-                    }
-            }
-        }
-        {
-            for (int j = 0; j < nightSphereShifts.GetLength(0); j++)
-            {
-                if (nightSphereShifts[j].startHour == hourTrack)
-                    {
-                        // The night sky fades over three hours instead of one.
-                        nightSphereShifts[j].shiftChange(hourLength*3);
-                    }
-            }
-        }
-        {
-            for (int k = 0; k < moonShifts.GetLength(0); k++)
-            {
-                if (moonShifts[k].startHour == hourTrack)
-                    {
-                        moonShifts[k].shiftChange(hourLength);
-                    }
-            }
-        }
-        {
-            int i = 0;
-            while (i < cloudShifts.GetLength(0))
+            if (sunShifts[i].startHour == hourTrack)
                 {
-                    if (cloudShifts[i].startHour == hourTrack)
-                        {
-                            cloudShifts[i].shiftChange(hourLength);
-                        }
-                    i++;
+                    sunShifts[i].shiftChange(hourLength);
+                }
+        }
+        for (int j = 0; j < nightSphereShifts.GetLength(0); j++)
+        {
+            if (nightSphereShifts[j].startHour == hourTrack)
+                {
+                    // The night sky fades over three hours instead of one.
+                    nightSphereShifts[j].shiftChange(hourLength*3);
+                }
+        }
+        for (int k = 0; k < moonShifts.GetLength(0); k++)
+        {
+            if (moonShifts[k].startHour == hourTrack)
+                {
+                    moonShifts[k].shiftChange(hourLength);
+                }
+        }
+        for (int l = 0; l < cloudShifts.GetLength(0); l++)
+        {
+            if (cloudShifts[l].startHour == hourTrack)
+                {
+                    cloudShifts[l].shiftChange(hourLength);
                 }
         }
     }
     
-    public new void initializeShift()
+    public void initializeShift()
     {
+        for (int i = 0; i < sunShifts.GetLength(0); i++)
         {
-            object i = null;
-            i = 0;
-            while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", i, sunShifts.GetLength(0))))
-            {
-                sunShifts[RuntimeServices.UnboxInt32(i)].setSubject(sun);
-                i = RuntimeServices.InvokeBinaryOperator("op_Addition", i, 1);
-            }
+            sunShifts[i].setSubject(sun);
         }
+        for (int j = 0; j < nightSphereShifts.GetLength(0); j++)
         {
-            object j = null;
-            j = 0;
-            while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", j, nightSphereShifts.GetLength(0))))
-            {
-                nightSphereShifts[RuntimeServices.UnboxInt32(j)].setSubject(nightSphere);
-                j = RuntimeServices.InvokeBinaryOperator("op_Addition", j, 1);
-            }
+            nightSphereShifts[j].setSubject(nightSphere);
         }
+        for (int k = 0; k < moonShifts.GetLength(0); k++)
         {
-            object k = null;
-            k = 0;
-            while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", k, moonShifts.GetLength(0))))
-            {
-                moonShifts[RuntimeServices.UnboxInt32(k)].setSubject(moon);
-                k = RuntimeServices.InvokeBinaryOperator("op_Addition", k, 1);
-            }
+            moonShifts[k].setSubject(moon);
         }
+        for (int l = 0; l < cloudShifts.GetLength(0); l++)
         {
-            object l = null;
-            l = 0;
-            while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", l, cloudShifts.GetLength(0))))
-            {
-                cloudShifts[RuntimeServices.UnboxInt32(l)].cloudSet(lightClouds, heavyClouds);
-                l = RuntimeServices.InvokeBinaryOperator("op_Addition", l, 1);
-            }
+            cloudShifts[l].cloudSet(lightClouds, heavyClouds);
         }
+        for (int m = 0; m < forecasts.GetLength(0); m++)
         {
-            object m = null;
-            m = 0;
-            while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", m, forecasts.GetLength(0))))
-            {
-                forecasts[RuntimeServices.UnboxInt32(m)].setSubjects(sun, lightClouds, heavyClouds, rainEffect, lightning);
-                m = RuntimeServices.InvokeBinaryOperator("op_Addition", m, 1);
-            }
+            forecasts[m].setSubjects(sun, lightClouds, heavyClouds, rainEffect, lightning);
         }
         // Shifts must be sorted by startHour before the scans below, since those keep the last
         // index whose startHour is at or before hourStart.
@@ -218,51 +183,43 @@ public class chronosphere : UnityEngine.MonoBehaviour
         sortShifts(nightSphereShifts);
         // Each scan starts from its array's last shift, the one still in force from the day before,
         // and ends on the latest shift at or before hourStart.
-        latestShift = Extensions.get_length(sunShifts) - 1;
-        int num = 0;
-        while (num < Extensions.get_length(sunShifts))
+        latestShift = sunShifts.Length - 1;
+        for (int i = 0; i < sunShifts.Length; i++)
         {
-            if (sunShifts[num].startHour <= hourStart)
+            if (sunShifts[i].startHour <= hourStart)
                 {
-                    latestShift = num;
+                    latestShift = i;
                 }
-            num++;
         }
         // A near-instant change puts the subject in its current state at startup; an empty array
         // throws here.
         sunShifts[latestShift].shiftChange(0.05f);
-        latestShift = Extensions.get_length(nightSphereShifts) - 1;
-        int num2 = 0;
-        while (num2 < Extensions.get_length(nightSphereShifts))
-            {
-                if (nightSphereShifts[num2].startHour <= hourStart)
-                    {
-                        latestShift = num2;
-                    }
-                num2++;
-            }
+        latestShift = nightSphereShifts.Length - 1;
+        for (int j = 0; j < nightSphereShifts.Length; j++)
+        {
+            if (nightSphereShifts[j].startHour <= hourStart)
+                {
+                    latestShift = j;
+                }
+        }
         nightSphereShifts[latestShift].shiftChange(0.05f);
-        latestShift = Extensions.get_length(moonShifts) - 1;
-        int num3 = 0;
-        while (num3 < Extensions.get_length(moonShifts))
-            {
-                if (moonShifts[num3].startHour <= hourStart)
-                    {
-                        latestShift = num3;
-                    }
-                num3++;
-            }
+        latestShift = moonShifts.Length - 1;
+        for (int k = 0; k < moonShifts.Length; k++)
+        {
+            if (moonShifts[k].startHour <= hourStart)
+                {
+                    latestShift = k;
+                }
+        }
         moonShifts[latestShift].shiftChange(0.05f);
-        latestShift = Extensions.get_length(cloudShifts) - 1;
-        int num4 = 0;
-        while (num4 < cloudShifts.GetLength(0))
-            {
-                if (cloudShifts[num4].startHour <= hourStart)
-                    {
-                        latestShift = num4;
-                    }
-                num4++;
-            }
+        latestShift = cloudShifts.Length - 1;
+        for (int l = 0; l < cloudShifts.GetLength(0); l++)
+        {
+            if (cloudShifts[l].startHour <= hourStart)
+                {
+                    latestShift = l;
+                }
+        }
         cloudShifts[latestShift].shiftChange(0.05f);
     }
     
@@ -270,26 +227,23 @@ public class chronosphere : UnityEngine.MonoBehaviour
     /// Bubble sort by startHour, done through late-bound calls so one method serves both Shift and
     /// CloudShift arrays.
     /// </summary>
-    public new void sortShifts(object shiftArray)
+    public void sortShifts(object shiftArray)
     {
+        object i = 0;
+        while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", i, RuntimeServices.Invoke(shiftArray, "GetLength", new object[]{0}))))
         {
-            object i = null;
-            i = 0;
-            while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", i, RuntimeServices.Invoke(shiftArray, "GetLength", new object[]{0}))))
-            {
-                for (object j = 0; RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", j, RuntimeServices.InvokeBinaryOperator("op_Subtraction", RuntimeServices.Invoke(shiftArray, "GetLength", new object[]{0}), 1))); j = RuntimeServices.InvokeBinaryOperator("op_Addition", j, 1))
-                    if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(shiftArray, string.Empty, new object[]{j}), "startHour"), UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(shiftArray, string.Empty, new object[]{RuntimeServices.InvokeBinaryOperator("op_Addition", j, 1)}), "startHour"))))
-                        {
-                            object obj = RuntimeServices.GetSlice(shiftArray, string.Empty, new object[]{RuntimeServices.InvokeBinaryOperator("op_Addition", j, 1)});
-                            RuntimeServices.SetSlice(shiftArray, string.Empty, new object[]{RuntimeServices.InvokeBinaryOperator("op_Addition", j, 1), RuntimeServices.GetSlice(shiftArray, string.Empty, new object[]{j})});
-                            RuntimeServices.SetSlice(shiftArray, string.Empty, new object[]{j, obj});
-                        }
-                i = RuntimeServices.InvokeBinaryOperator("op_Addition", i, 1);
-            }
+            for (object j = 0; RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", j, RuntimeServices.InvokeBinaryOperator("op_Subtraction", RuntimeServices.Invoke(shiftArray, "GetLength", new object[]{0}), 1))); j = RuntimeServices.InvokeBinaryOperator("op_Addition", j, 1))
+                if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(shiftArray, string.Empty, new object[]{j}), "startHour"), UnityRuntimeServices.GetProperty(RuntimeServices.GetSlice(shiftArray, string.Empty, new object[]{RuntimeServices.InvokeBinaryOperator("op_Addition", j, 1)}), "startHour"))))
+                    {
+                        object next = RuntimeServices.GetSlice(shiftArray, string.Empty, new object[]{RuntimeServices.InvokeBinaryOperator("op_Addition", j, 1)});
+                        RuntimeServices.SetSlice(shiftArray, string.Empty, new object[]{RuntimeServices.InvokeBinaryOperator("op_Addition", j, 1), RuntimeServices.GetSlice(shiftArray, string.Empty, new object[]{j})});
+                        RuntimeServices.SetSlice(shiftArray, string.Empty, new object[]{j, next});
+                    }
+            i = RuntimeServices.InvokeBinaryOperator("op_Addition", i, 1);
         }
     }
     
-    public new IEnumerator weatherMan()
+    public IEnumerator weatherMan()
     {
         weatherTypes = forecasts.GetLength(0);
         random = UnityEngine.Random.Range(0, 24);
@@ -307,7 +261,7 @@ public class chronosphere : UnityEngine.MonoBehaviour
         }
     }
     
-    public new void Update()
+    public void Update()
     {
     }
 }

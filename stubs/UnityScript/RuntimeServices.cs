@@ -39,8 +39,6 @@ namespace Boo.Lang.Runtime
 
 		public static bool ToBool (object value) => value is bool b ? b : value != null && Convert.ToDouble (value) != 0;
 
-		public static int UnboxInt32 (object value) => Convert.ToInt32 (value);
-
 		/// <summary>Calls the public method of that name that takes these arguments.</summary>
 		public static object Invoke (object target, string name, object[] args) =>
 			target.GetType ().InvokeMember (name, BindingFlags.InvokeMethod | BindingFlags.Public | BindingFlags.Instance, null, target, args);
@@ -74,10 +72,5 @@ namespace UnityScript.Lang
 			var f = t.GetField (name);
 			return f != null ? f.GetValue (target) : t.GetProperty (name).GetValue (target);
 		}
-	}
-
-	public static class Extensions
-	{
-		public static int get_length (Array a) => a.Length;
 	}
 }
