@@ -15,8 +15,6 @@ public class WeatherType
     
     public UnityEngine.Color heavyCloudColor = UnityEngine.Color.white;
     
-    private UnityEngine.GameObject sun;
-    
     private UnityEngine.GameObject lightClouds;
     
     private UnityEngine.GameObject heavyClouds;
@@ -27,7 +25,6 @@ public class WeatherType
     
     public void setSubjects(UnityEngine.GameObject newSun, UnityEngine.GameObject light, UnityEngine.GameObject heavy, UnityEngine.GameObject newRain, UnityEngine.GameObject newLightning)
     {
-        sun = newSun;
         lightClouds = light;
         heavyClouds = heavy;
         rainEffect = newRain;
